@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Treasure : MonoBehaviour
+{
+    public int TreasureHealth;
+}
