@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which can't run here: what this game calls, and Engine, not Unity's, its loop.
+// Stand-in for the Unity engine, which can't run here: what the game calls, and Engine, our own frame loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;
