@@ -22,7 +22,7 @@ public class Tests
     {
         var second = new GameObject("Second").AddComponent<AdManager>();
         Engine.Frame(1);
-        Assert.Equal((false, s.Ads, true, "LOAD\nBANNER\n"), ((bool)second, AdManager.Instance, s.Ads.isloadreward(), Said[..12]));
+        Assert.Equal((false, s.Ads, true, "LOAD\nBANNER\n"), ((bool)second, AdManager.Instance, s.Ads.isloadreward(), Said));
     }
 
     [Fact]
