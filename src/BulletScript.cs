@@ -17,15 +17,13 @@ public class BulletScript : MonoBehaviour
             {
                 SoundManagerGame._soundManager.play("Hit");
             }
-            LeanTween.moveLocalY(incoming.transform.parent.gameObject, incoming.transform.parent.transform.position.y - 1, 0.04f)
+            LeanTween.moveLocalY(incoming.transform.parent.gameObject, incoming.transform.parent.position.y - 1, 0.04f)
                      .setEaseInSine();
             incoming.transform.position += new Vector3(0, 1, 0);
             incoming.gameObject.AddComponent<ObstacleDestroy>();
             GameManager._gameManager.ObstaclesDestroyed++;
             GameManager._gameManager.CurrentObstaclestoDestroy--;
-            {
-                PlayerPrefs.SetInt("Shots", PlayerPrefs.GetInt("Shots") + 1);
-            }
+            PlayerPrefs.SetInt("Shots", PlayerPrefs.GetInt("Shots") + 1);
             incoming.transform.parent = null;
             Destroy(gameObject);
 
